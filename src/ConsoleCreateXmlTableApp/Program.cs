@@ -29,7 +29,7 @@ namespace ConsoleCreateXmlTableApp
             }
 
             // Overwrites any existing file at this fixed path without asking.
-            File.WriteAllText(@"c:\test.xml", data);
+            File.WriteAllText(@"c:\test.xml", data, System.Text.Encoding.Unicode);
             Console.Write(@"Create c:\test.xml with two people");
       }
   }
