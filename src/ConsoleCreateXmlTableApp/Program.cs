@@ -17,8 +17,7 @@ namespace ConsoleCreateXmlTableApp
             var data = string.Empty;
             using (var sw = new StringWriter())
             {
-                // Serializing through the runtime type of the list gives the root element the name
-                // of the collection type, so a reader must deserialize with the same type.
+                // XmlSerializer names the root element ArrayOfPerson for a collection of Person.
                 var serializer = new XmlSerializer(people.GetType());
                 serializer.Serialize(sw, people);
                 sw.Flush();
