@@ -21,8 +21,6 @@ namespace ConsoleCreateXmlTableApp
                 var serializer = new XmlSerializer(people.GetType());
                 serializer.Serialize(sw, people);
                 sw.Flush();
-                // The text is taken before the writer is disposed, since the underlying builder is
-                // the only copy of the XML.
                 data = sw.GetStringBuilder().ToString();
                 sw.Close();
             }
